@@ -281,8 +281,6 @@ public class debug_button_click : MonoBehaviour {
 
 
 
-		// Cleared below in this same pass, so timerButton gains one frame per click and resets
-		// only after the total passes 0.25 s.
 		if(buttonClicked==true){
 
 			timerButton += Time.deltaTime;
@@ -290,7 +288,6 @@ public class debug_button_click : MonoBehaviour {
 			// This class sets this flag but never clears it.
 			sceneVariables.Button=true;
 
-			buttonClicked = false;
 
 			if (timerButton <= 0.25f) {
 				Button.transform.localScale=new Vector3(0.97f,0.97f,0.97f);
