@@ -36,12 +36,12 @@ class Program
 				if (int.Parse(click[0]) == frame)
 					Player.Click(float.Parse(click[1]), float.Parse(click[2]));
 			Player.Frame();
-			List<GameObject> tiles = Player.objects.FindAll(o => o.name.StartsWith("Stone") && o.name.EndsWith("(Clone)"));
-			if (!fieldShown && tiles.Count > 0)
+			if (fieldShown)
+				continue;
+			foreach (GameObject tile in Player.objects.FindAll(o => o.name.StartsWith("Stone") && o.name.EndsWith("(Clone)")))
 			{
 				fieldShown = true;
-				foreach (GameObject tile in tiles)
-					Console.WriteLine($"tile row {tile.transform.position.z / 2.5f} column {tile.transform.position.x / 2.5f}: {tile.name.Replace("(Clone)", "")}, y angle {tile.transform.eulerAngles.y}");
+				Console.WriteLine($"tile row {tile.transform.position.z / 2.5f} column {tile.transform.position.x / 2.5f}: {tile.name.Replace("(Clone)", "")}, y angle {tile.transform.eulerAngles.y}");
 			}
 		}
 

@@ -93,8 +93,11 @@ namespace UnityEngine
 			get
 			{
 				foreach (GameObject go in GameObject.FindGameObjectsWithTag("MainCamera"))
-					if (go.GetComponent<Camera>() != null)
-						return go.GetComponent<Camera>();
+				{
+					Camera camera = go.GetComponent<Camera>();
+					if (camera != null)
+						return camera;
+				}
 				return null;
 			}
 		}
