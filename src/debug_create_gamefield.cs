@@ -27,15 +27,15 @@ public class debug_create_gamefield : MonoBehaviour {
     /// because the loop reads SpielFeld as it stands at that point.
     /// </summary>
     void Start() {
-        // The integer overload of Random.Range excludes the upper bound, so this yields 1, 2, 3 or
-        // 4.
-        random_level_type = Random.Range(1,5);
+        // The integer overload of Random.Range excludes the upper bound, so this yields 1, 2, 3, 4
+        // or 5.
+        random_level_type = Random.Range(1,6);
         // Levels 0 and below share the first-level layouts. Each level block below runs only when
-        // its own level test matches. Within a block, the layouts run in order from top to bottom,
-        // so a later assignment to the same cell overwrites an earlier one.
+        // its own level test matches, and within a block only the layout that matches the roll.
         if (sceneVariables.CurrentLevel <= 1)
         {
             if(random_level_type == 1)
+            {
                 SpielFeld[0, 0] = 1;
             SpielFeld[0, 1] = 1;
             SpielFeld[0, 2] = 1;
@@ -59,8 +59,10 @@ public class debug_create_gamefield : MonoBehaviour {
             SpielFeld[3, 2] = 1;
             SpielFeld[3, 3] = 1;
             SpielFeld[3, 4] = 1;
+            }
 
             if (random_level_type == 2)
+            {
                 SpielFeld[0, 0] = 1;
             SpielFeld[0, 1] = 1;
             SpielFeld[0, 2] = 1;
@@ -84,8 +86,10 @@ public class debug_create_gamefield : MonoBehaviour {
             SpielFeld[3, 2] = 1;
             SpielFeld[3, 3] = 1;
             SpielFeld[3, 4] = 1;
+            }
 
             if (random_level_type == 3)
+            {
                 SpielFeld[0, 0] = 1;
             SpielFeld[0, 1] = 1;
             SpielFeld[0, 2] = 1;
@@ -109,8 +113,10 @@ public class debug_create_gamefield : MonoBehaviour {
             SpielFeld[3, 2] = 1;
             SpielFeld[3, 3] = 1;
             SpielFeld[3, 4] = 1;
+            }
 
             if (random_level_type == 4)
+            {
                 SpielFeld[0, 0] = 1;
             SpielFeld[0, 1] = 1;
             SpielFeld[0, 2] = 1;
@@ -134,8 +140,10 @@ public class debug_create_gamefield : MonoBehaviour {
             SpielFeld[3, 2] = 1;
             SpielFeld[3, 3] = 1;
             SpielFeld[3, 4] = 1;
+            }
 
             if (random_level_type == 5)
+            {
                 SpielFeld[0, 0] = 1;
             SpielFeld[0, 1] = 1;
             SpielFeld[0, 2] = 1;
@@ -159,12 +167,14 @@ public class debug_create_gamefield : MonoBehaviour {
             SpielFeld[3, 2] = 1;
             SpielFeld[3, 3] = 1;
             SpielFeld[3, 4] = 1;
+            }
         }
             // Layouts for level 2, tested separately from the level 1 block. A level of 1 or less
             // never reaches it.
             if (sceneVariables.CurrentLevel == 2)
             {
                 if (random_level_type == 1)
+                {
                     SpielFeld[0, 0] = 1;
                 SpielFeld[0, 1] = 1;
                 SpielFeld[0, 2] = 1;
@@ -188,8 +198,10 @@ public class debug_create_gamefield : MonoBehaviour {
                 SpielFeld[3, 2] = 1;
                 SpielFeld[3, 3] = 0;
                 SpielFeld[3, 4] = 0;
+                }
 
                 if(random_level_type == 2)
+                {
                 SpielFeld[0, 0] = 1;
                 SpielFeld[0, 1] = 1;
                 SpielFeld[0, 2] = 1;
@@ -213,8 +225,10 @@ public class debug_create_gamefield : MonoBehaviour {
                 SpielFeld[3, 2] = 1;
                 SpielFeld[3, 3] = 3;
                 SpielFeld[3, 4] = 3;
+                }
 
             if (random_level_type == 3)
+            {
                 SpielFeld[0, 0] = 1;
                 SpielFeld[0, 1] = 1;
                 SpielFeld[0, 2] = 1;
@@ -238,8 +252,10 @@ public class debug_create_gamefield : MonoBehaviour {
                 SpielFeld[3, 2] = 1;
                 SpielFeld[3, 3] = 3;
                 SpielFeld[3, 4] = 3;
+            }
 
             if (random_level_type == 4)
+            {
                 SpielFeld[0, 0] = 1;
                 SpielFeld[0, 1] = 1;
                 SpielFeld[0, 2] = 1;
@@ -263,8 +279,10 @@ public class debug_create_gamefield : MonoBehaviour {
                 SpielFeld[3, 2] = 1;
                 SpielFeld[3, 3] = 3;
                 SpielFeld[3, 4] = 3;
+            }
 
             if(random_level_type == 5)
+            {
                 SpielFeld[0, 0] = 1;
                 SpielFeld[0, 1] = 1;
                 SpielFeld[0, 2] = 1;
@@ -288,12 +306,14 @@ public class debug_create_gamefield : MonoBehaviour {
                 SpielFeld[3, 2] = 1;
                 SpielFeld[3, 3] = 0;
                 SpielFeld[3, 4] = 3;
+            }
 
             }
             // Layouts for level 3.
             if (sceneVariables.CurrentLevel == 3)
             {
             if(random_level_type ==1)
+            {
                 SpielFeld[0, 0] = 1;
                 SpielFeld[0, 1] = 1;
                 SpielFeld[0, 2] = 0;
@@ -317,8 +337,10 @@ public class debug_create_gamefield : MonoBehaviour {
                 SpielFeld[3, 2] = 3;
                 SpielFeld[3, 3] = 4;
                 SpielFeld[3, 4] = 3;
+            }
 
             if (random_level_type == 2)
+            {
                 SpielFeld[0, 0] = 1;
                 SpielFeld[0, 1] = 1;
                 SpielFeld[0, 2] = 3;
@@ -342,8 +364,10 @@ public class debug_create_gamefield : MonoBehaviour {
                 SpielFeld[3, 2] = 0;
                 SpielFeld[3, 3] = 0;
                 SpielFeld[3, 4] = 0;
+            }
 
             if (random_level_type == 3)
+            {
                 SpielFeld[0, 0] = 1;
                 SpielFeld[0, 1] = 1;
                 SpielFeld[0, 2] = 3;
@@ -367,8 +391,10 @@ public class debug_create_gamefield : MonoBehaviour {
                 SpielFeld[3, 2] = 0;
                 SpielFeld[3, 3] = 0;
                 SpielFeld[3, 4] = 0;
+            }
 
             if (random_level_type == 4)
+            {
                 SpielFeld[0, 0] = 1;
                 SpielFeld[0, 1] = 1;
                 SpielFeld[0, 2] = 3;
@@ -392,8 +418,10 @@ public class debug_create_gamefield : MonoBehaviour {
                 SpielFeld[3, 2] = 0;
                 SpielFeld[3, 3] = 3;
                 SpielFeld[3, 4] = 3;
+            }
 
             if (random_level_type == 5)
+            {
                 SpielFeld[0, 0] = 1;
                 SpielFeld[0, 1] = 1;
                 SpielFeld[0, 2] = 0;
@@ -417,12 +445,14 @@ public class debug_create_gamefield : MonoBehaviour {
                 SpielFeld[3, 2] = 0;
                 SpielFeld[3, 3] = 0;
                 SpielFeld[3, 4] = 0;
+            }
 
             }
             // Layouts for level 4.
             if (sceneVariables.CurrentLevel == 4)
             {
             if(random_level_type == 1)
+            {
                 SpielFeld[0, 0] = 1;
 
                 SpielFeld[0, 1] = 0;
@@ -447,8 +477,10 @@ public class debug_create_gamefield : MonoBehaviour {
                 SpielFeld[3, 2] = 4;
                 SpielFeld[3, 3] = 4;
                 SpielFeld[3, 4] = 3;
+            }
 
             if (random_level_type == 2)
+            {
                 SpielFeld[0, 0] = 1;
                 SpielFeld[0, 1] = 3;
                 SpielFeld[0, 2] = 4;
@@ -472,9 +504,11 @@ public class debug_create_gamefield : MonoBehaviour {
                 SpielFeld[3, 2] = 0;
                 SpielFeld[3, 3] = 0;
                 SpielFeld[3, 4] = 3;
+            }
 
 
             if (random_level_type == 3)
+            {
                 SpielFeld[0, 0] = 1;
                 SpielFeld[0, 1] = 0;
                 SpielFeld[0, 2] = 3;
@@ -498,8 +532,10 @@ public class debug_create_gamefield : MonoBehaviour {
                 SpielFeld[3, 2] = 3;
                 SpielFeld[3, 3] = 3;
                 SpielFeld[3, 4] = 3;
+            }
 
             if (random_level_type == 4)
+            {
                 SpielFeld[0, 0] = 1;
                 SpielFeld[0, 1] = 3;
                 SpielFeld[0, 2] = 4;
@@ -525,8 +561,10 @@ public class debug_create_gamefield : MonoBehaviour {
                 SpielFeld[3, 2] = 4;
                 SpielFeld[3, 3] = 4;
                 SpielFeld[3, 4] = 3;
+            }
 
             if(random_level_type == 5)
+            {
                 SpielFeld[0, 0] = 1;
                 SpielFeld[0, 1] = 3;
                 SpielFeld[0, 2] = 3;
@@ -550,6 +588,7 @@ public class debug_create_gamefield : MonoBehaviour {
                 SpielFeld[3, 2] = 4;
                 SpielFeld[3, 3] = 3;
                 SpielFeld[3, 4] = 0;
+            }
 
             }
 
@@ -557,10 +596,11 @@ public class debug_create_gamefield : MonoBehaviour {
             // whose tiles are all random.
             if (sceneVariables.CurrentLevel>=5) {
             // This local hides the field of the same name inside this block, so the inspector
-            // keeps showing the earlier 1 to 4 roll. The range here yields 1 to 11, so values 7 to
+            // keeps showing the earlier 1 to 5 roll. The range here yields 1 to 11, so values 7 to
             // 11 all select the last layout.
             int random_level_type = Random.Range(1, 12);
             if(random_level_type == 1)
+            {
                 SpielFeld[0, 0] = 3;
 
                 SpielFeld[0, 1] = 4;
@@ -587,11 +627,13 @@ public class debug_create_gamefield : MonoBehaviour {
                 SpielFeld[3, 2] = 0;
                 SpielFeld[3, 3] = 0;
                 SpielFeld[3, 4] = 0;
+            }
 
 
 
 
             if (random_level_type == 2)
+            {
                 SpielFeld[0, 0] = 3;
 
                 SpielFeld[0, 1] = 3;
@@ -617,8 +659,10 @@ public class debug_create_gamefield : MonoBehaviour {
                 SpielFeld[3, 2] = 4;
                 SpielFeld[3, 3] = 4;
                 SpielFeld[3, 4] = 3;
+            }
 
             if (random_level_type == 3)
+            {
                 SpielFeld[0, 0] = 3;
 
 
@@ -645,9 +689,11 @@ public class debug_create_gamefield : MonoBehaviour {
                 SpielFeld[3, 2] = 4;
                 SpielFeld[3, 3] = 4;
                 SpielFeld[3, 4] = 3;
+            }
 
 
             if (random_level_type == 4)
+            {
                 SpielFeld[0, 0] = 0;
 
 
@@ -673,8 +719,10 @@ public class debug_create_gamefield : MonoBehaviour {
                 SpielFeld[3, 2] = 4;
                 SpielFeld[3, 3] = 3;
                 SpielFeld[3, 4] = 0;
+            }
 
             if (random_level_type == 5)
+            {
                 SpielFeld[0, 0] = 0;
 
 
@@ -700,10 +748,12 @@ public class debug_create_gamefield : MonoBehaviour {
                 SpielFeld[3, 2] = 0;
                 SpielFeld[3, 3] = 0;
                 SpielFeld[3, 4] = 0;
+            }
 
 
             // This layout is almost all curves, with a single straight at row 2, column 4.
             if (random_level_type == 6)
+            {
                 SpielFeld[0, 0] = 3;
 
                 SpielFeld[0, 1] = 3;
@@ -728,10 +778,12 @@ public class debug_create_gamefield : MonoBehaviour {
                 SpielFeld[3, 2] = 3;
                 SpielFeld[3, 3] = 3;
                 SpielFeld[3, 4] = 3;
+            }
 
             // This layout covers rolls 7 through 11, so it is the most likely of the level 5 and
             // higher layouts.
             if (random_level_type >= 7)
+            {
                 SpielFeld[0, 0] = 0;
 
 
@@ -757,6 +809,7 @@ public class debug_create_gamefield : MonoBehaviour {
                 SpielFeld[3, 2] = 0;
                 SpielFeld[3, 3] = 0;
                 SpielFeld[3, 4] = 0;
+            }
 
         }
 
