@@ -48,10 +48,10 @@ public class debug_ball_logic : MonoBehaviour {
 			// Aim only once per waypoint; OnTriggerEnter sets the flag again when one is reached.
 			if (neuePosition == true) {
 				
-				transform.LookAt (new Vector3 (closest.transform.position.x, closest.transform.position.y, closest.transform.position.z));
+				transform.LookAt (closest.transform.position);
 				neuePosition = false;
 			}
-			transform.Rotate (new Vector3 (1, 0, 0) * Time.deltaTime * 200);
+			transform.Rotate (Vector3.right * Time.deltaTime * 200);
 
 			// In FixedUpdate Time.deltaTime is the fixed step, so this is 4 units per second.
 			transform.position=Vector3.MoveTowards(transform.position, closest.transform.position, Time.deltaTime*4);
@@ -81,11 +81,9 @@ public class debug_ball_logic : MonoBehaviour {
 
 			sceneVariables.levelOver=true;
 
-						ParticleSystem effect2=ps_LevelOver;
-
 						transform.position=new Vector3(transform.position.x,transform.position.y+1,transform.position.z);
 
-						Instantiate(effect2, transform.position, Quaternion.Euler(90,0,0) );
+						Instantiate(ps_LevelOver, transform.position, Quaternion.Euler(90,0,0) );
 
 
 			gameObject.SetActive(false);

@@ -25,6 +25,9 @@ namespace UnityEngine
 			this.z = z;
 		}
 
+		public static Vector3 one => new Vector3(1, 1, 1);
+		public static Vector3 right => new Vector3(1, 0, 0);
+
 		public float this[int index] => index == 0 ? x : index == 1 ? y : z;
 		public float sqrMagnitude => x * x + y * y + z * z;
 
