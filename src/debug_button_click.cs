@@ -64,16 +64,14 @@ public class debug_button_click : MonoBehaviour {
 				Touch touch = Input.GetTouch(0);
 
 				if (touch.phase == TouchPhase.Began) {
-						Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+						Ray ray = Camera.main.ScreenPointToRay(touch.position);
 						if (Physics.Raycast(ray, out hit))
 						{
 							// The A and B checks also sit in this hit block, so a touch hitting
 							// nothing skips all three.
 							if (hit.collider.gameObject.tag == "GOButton") {
 
-								Touch touch2 = Input.GetTouch(0);
-
-								if (touch2.phase == TouchPhase.Began) {
+								if (touch.phase == TouchPhase.Began) {
 
 
 									Button = hit.transform.gameObject;
@@ -103,9 +101,7 @@ public class debug_button_click : MonoBehaviour {
 
 							if (hit.collider.gameObject.tag == "GOButtonA") {
 
-								Touch touch2A = Input.GetTouch(0);
-
-								if (touch2A.phase == TouchPhase.Began) {
+								if (touch.phase == TouchPhase.Began) {
 
 									ButtonA = hit.transform.gameObject;
 
@@ -142,9 +138,7 @@ public class debug_button_click : MonoBehaviour {
 
 							if (hit.collider.gameObject.tag == "GOButtonB") {
 
-								Touch touch2B = Input.GetTouch(0);
-
-								if (touch2B.phase == TouchPhase.Began) {
+								if (touch.phase == TouchPhase.Began) {
 
 									ButtonB = hit.transform.gameObject;
 
@@ -296,7 +290,7 @@ public class debug_button_click : MonoBehaviour {
 
 
 			}else{
-				Button.transform.localScale=new Vector3(1f,1f,1f);
+				Button.transform.localScale=Vector3.one;
 
 				buttonClicked=false;
 
@@ -329,7 +323,7 @@ public class debug_button_click : MonoBehaviour {
 
 
 			}else{
-				ButtonA.transform.localScale=new Vector3(1f,1f,1f);
+				ButtonA.transform.localScale=Vector3.one;
 
 				buttonAClicked=false;
 
