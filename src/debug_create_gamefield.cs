@@ -825,18 +825,18 @@ public class debug_create_gamefield : MonoBehaviour {
                 int turn = 0;
                 // The roll is drawn for every cell, even when it is not used, so the random
                 // sequence advances the same way on every run.
-                int blub = Random.Range(1, 5);
+                int turnRoll = Random.Range(1, 5);
                 // Outside the first game, each tile gets one of four quarter turns about the y
                 // axis. A roll of 1 gives 90, 2 gives 180, 3 gives 270 and 4 gives 0 degrees.
                 if (!gameVaraibles.firtsGameEver)
                 {
-                    if (blub == 1)
+                    if (turnRoll == 1)
                         turn = 90;
-                    if (blub == 2)
+                    if (turnRoll == 2)
                         turn = 180;
-                    if (blub == 3)
+                    if (turnRoll == 3)
                         turn = 270;
-                    if (blub == 4)
+                    if (turnRoll == 4)
                         turn = 0;
                 }
 
@@ -848,12 +848,12 @@ public class debug_create_gamefield : MonoBehaviour {
                     GameObject StoneDefault = StoneStraight;
                     // This yields 1, 2 or 3. A 1 picks a straight, while 2 or 3 pick a curve, so a
                     // random cell is a curve two times in three.
-                    int test = Random.Range(1, 4);
-                    if (test == 4 || test == 3)
+                    int stoneRoll = Random.Range(1, 4);
+                    if (stoneRoll == 4 || stoneRoll == 3)
                         StoneDefault = StoneCurve;
-                    if (test == 2)
+                    if (stoneRoll == 2)
                         StoneDefault = StoneCurve;
-                    if (test == 1)
+                    if (stoneRoll == 1)
                         StoneDefault = StoneStraight;
 
                     // Every spawn uses the same position and rotation formula, so changing the
